@@ -1,6 +1,7 @@
 using System.IO;
 using System.Reflection;
 using BepInEx;
+using BepInEx.Logging;
 using HarmonyLib;
 using OtherLoader;
 
@@ -9,6 +10,8 @@ namespace SymeVex.Boar_;
 [BepInDependency("Insane.OtherLoader")]
 [BepInPlugin("Insane.Boar", "Boar_", "1.0.0")]
 public partial class Boar_Plugin : BaseUnityPlugin {
+    internal static new ManualLogSource Logger;
+    public static readonly string BasePath;
     /// <summary>
     /// Resolved once per type, before Awake, so asset registration reads from the folder holding
     /// this plugin's DLL rather than the game's working directory.
